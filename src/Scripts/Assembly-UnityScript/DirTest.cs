@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class DirTest : MonoBehaviour
+{
+	public Vector3 dir;
+
+	public virtual void Update()
+	{
+		((Component)this).transform.right = dir;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
