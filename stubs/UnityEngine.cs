@@ -41,7 +41,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
-		public static void print(object message) => Console.WriteLine(message);
+		public static void print(object message) => Debug.Log(message);
 
 		// Runs the routine through; each WaitForSeconds moves the clock on by its wait.
 		public void StartCoroutine(IEnumerator routine)
