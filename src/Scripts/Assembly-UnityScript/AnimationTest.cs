@@ -10,7 +10,7 @@ public class AnimationTest : MonoBehaviour
 
 	public virtual void Start()
 	{
-		testState = ((Component)this).GetComponent<Animation>()["test"];
+		testState = GetComponent<Animation>()["test"];
 		testState.speed = 0f;
 	}
 

@@ -8,7 +8,7 @@ public class DirTest : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).transform.right = dir;
+		transform.right = dir;
 	}
 
 	public virtual void Main()

@@ -6,10 +6,9 @@ public class TestRigidbody : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		float num = ((Component)this).transform.position.x + Time.deltaTime;
-		Vector3 position = ((Component)this).transform.position;
-		position.x = num;
-		((Component)this).transform.position = position;
+		Vector3 position = transform.position;
+		position.x += Time.deltaTime;
+		transform.position = position;
 	}
 
 	public virtual void Main()

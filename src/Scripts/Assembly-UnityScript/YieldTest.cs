@@ -6,11 +6,11 @@ using UnityEngine;
 [Serializable]
 public class YieldTest : MonoBehaviour
 {
-	public new virtual IEnumerator Start()
+	public virtual IEnumerator Start()
 	{
 		print(RuntimeServices.op_Addition("Starting ", Time.time));
 		yield return new WaitForSeconds(0.5f);
-		((Component)this).gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 
 	public virtual IEnumerator WaitAndPrint(float waitTime)
