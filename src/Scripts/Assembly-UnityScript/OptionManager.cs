@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class OptionManager : MonoBehaviour
@@ -103,7 +101,7 @@ public class OptionManager : MonoBehaviour
 		if (Input.touchCount > 0)
 		{
 			i = 0;
-			while (Extensions.get_length((System.Array)Input.touches) > i)
+			while (Input.touches.Length > i)
 			{
 				touchpoint = Input.touches[i].position;
 				touchphase = Input.touches[i].phase;
@@ -194,7 +192,7 @@ public class OptionManager : MonoBehaviour
 	public virtual System.Collections.IEnumerator WaitAndPrint(float waitTime)
 	{
 		yield return new WaitForSeconds(waitTime);
-		print(RuntimeServices.op_Addition("WaitAndPrint ", Time.time));
+		print("WaitAndPrint " + Time.time);
 	}
 
 	public virtual void OnApplicationPause()
@@ -203,13 +201,13 @@ public class OptionManager : MonoBehaviour
 		if (inGame && !isChangeActivity)
 		{
 			RenrenBillingAndroid.Instance.ChangeToBackground();
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Pause", "inGame"), inGame), "changeActivity"), isChangeActivity), "弹出游戏"));
+			Debug.Log("Pause" + "inGame" + inGame + "changeActivity" + isChangeActivity + "弹出游戏");
 			inGame = false;
 		}
 		else if (!inGame && !isChangeActivity)
 		{
 			RenrenBillingAndroid.Instance.ChangeToForeground();
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Pause", "inGame"), inGame), "changeActivity"), isChangeActivity), "回到游戏"));
+			Debug.Log("Pause" + "inGame" + inGame + "changeActivity" + isChangeActivity + "回到游戏");
 			inGame = true;
 		}
 	}

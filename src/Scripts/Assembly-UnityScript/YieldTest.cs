@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -8,7 +7,7 @@ public class YieldTest : MonoBehaviour
 {
 	public virtual IEnumerator Start()
 	{
-		print(RuntimeServices.op_Addition("Starting ", Time.time));
+		print("Starting " + Time.time);
 		yield return new WaitForSeconds(0.5f);
 		gameObject.SetActive(false);
 	}
@@ -16,7 +15,7 @@ public class YieldTest : MonoBehaviour
 	public virtual IEnumerator WaitAndPrint(float waitTime)
 	{
 		yield return new WaitForSeconds(waitTime);
-		print(RuntimeServices.op_Addition("WaitAndPrint ", Time.time));
+		print("WaitAndPrint " + Time.time);
 	}
 
 	public virtual void Main()
